@@ -1,0 +1,80 @@
+namespace DDMenu.Classes
+{
+    public class OptionItems
+    {
+        public string ItemValue
+        {
+            get
+            {
+                return _optionItemValue;
+            }
+            set
+            {
+                _optionItemValue = value;
+            }
+        }
+        /// <summary>
+        /// This is the target written after ';' in the option value. The generated script acts on
+        /// 0, 1 or 2 only. The default 0 is the same window.
+        /// </summary>
+        public int ItemIndex
+        {
+            get
+            {
+                return _optionItemIndex;
+            }
+            set
+            {
+                _optionItemIndex = value;
+            }
+        }
+        /// <summary>
+        /// Stored only; it is not written into the generated markup.
+        /// </summary>
+        public string ItemIndexText
+        {
+            get
+            {
+                return _optionTargetText;
+            }
+            set
+            {
+                _optionTargetText = value;
+            }
+        }
+        public string ItemText
+        {
+            get
+            {
+                return _optionItemText;
+            }
+            set
+            {
+                _optionItemText = value;
+            }
+        }
+        public string RetrieveItemCode()
+        {
+            if ((_optionItemText == null) || (_optionItemValue == null))
+            {
+                return null;
+            }
+            // Value "a.htm", index 2 and text "Home" give <option value="a.htm;2">Home</option>.
+            return _optionItemHeader + _optionItemValue + ";" + _optionItemIndex + _optionItemHeaderClose + _optionItemText + _optionItemTail;
+        }
+
+
+        public override string ToString()
+        {
+            return _optionItemText;
+        }
+
+        private string _optionItemHeader = "<option value=\"";
+        private string _optionItemValue;
+        private int _optionItemIndex = 0;
+        private string _optionItemHeaderClose = "\">";
+        private string _optionItemText;
+        private string _optionItemTail = "</option>";
+        private string _optionTargetText;
+    }
+}
