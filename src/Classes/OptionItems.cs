@@ -60,7 +60,8 @@ namespace DDMenu.Classes
                 return null;
             }
             // Value "a.htm", index 2 and text "Home" give <option value="a.htm;2">Home</option>.
-            return _optionItemHeader + _optionItemValue + ";" + _optionItemIndex + _optionItemHeaderClose + _optionItemText + _optionItemTail;
+            // An empty value gives <option value="">Home</option>, which the script ignores.
+            return _optionItemHeader + (_optionItemValue == "" ? "" : _optionItemValue + ";" + _optionItemIndex) + _optionItemHeaderClose + _optionItemText + _optionItemTail;
         }
 
 

@@ -68,7 +68,7 @@ namespace DDMenu.Forms
 			// for better performance
 			PopulateFontComboHandler pfch = new 
 				PopulateFontComboHandler(PopulateFontCombo);
-			pfch.BeginInvoke(null,null);
+			fontsLoaded = pfch.BeginInvoke(null,null);
 		}
 
 		/// <summary>
@@ -558,6 +558,7 @@ namespace DDMenu.Forms
 			FontStyleCombo.SelectedIndex = 0;
 			FontWeightCombo.SelectedIndex = 0;
 			TargetWinCombo.SelectedIndex = 0;
+			fontsLoaded.AsyncWaitHandle.WaitOne();
 			FontCombo.SelectedIndex = 0;
 			txtRedirectLink.Text = "http://";
 			txtMenuName.Text = "Menu01";
@@ -666,8 +667,8 @@ namespace DDMenu.Forms
 		private void lstMenuItemCollection_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			OptionItems opt = (OptionItems)((ListBox)sender).SelectedItem;
-			// This is NOT a redirect link
-			if(opt.ItemIndexText == "")
+			// Nothing is selected, or this is NOT a redirect link
+			if(opt == null || opt.ItemIndexText == "")
 			{
 				this.txtRedirectTo.Text = "";
 				return;
@@ -706,7 +707,7 @@ namespace DDMenu.Forms
 			Assembly asmbl = this.GetType().Assembly;
 			string path = Path.GetDirectoryName(asmbl.Location);
 
-			string content = path + "\\preview.htm";
+			string content = Path.Combine(path, "preview.htm");
 
 			// Delete previous page
 			try
@@ -798,6 +799,7 @@ namespace DDMenu.Forms
 
 		// Delegate for loading fonts in a background thread
 		private delegate void PopulateFontComboHandler();
+		private IAsyncResult fontsLoaded;
 
 		private void PopulateFontCombo()
 		{
