@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Linq;
@@ -50,7 +49,8 @@ namespace DDMenu.Tests
 				Assert.Equal(2, list.Items.Count);
 
 				Find<TextBox>(form, "txtItemText").Text = "";
-				Assert.Throws<ArgumentException>(() => Click(form, "AddItemButton"));
+				ClickModal(form, "AddItemButton", delegate { });
+				Assert.Equal(2, list.Items.Count);
 
 				Find<TextBox>(form, "txtItemText").Text = "x";
 				Find<TextBox>(form, "txtRedirectLink").Text = "b.htm";
@@ -105,7 +105,7 @@ namespace DDMenu.Tests
 			using (var form = Start())
 			{
 				Find<CheckBox>(form, "chkDefaultValue").Checked = true;
-				Assert.Contains("<select name=\"Menu01 \"size=\"1\" \" onChange=", GeneratedCode(form));
+				Assert.Contains("<select name=\"Menu01\" size=\"1\" onChange=", GeneratedCode(form));
 
 				Find<CheckBox>(form, "chkDefaultValue").Checked = false;
 				Find<ComboBox>(form, "FontWeightCombo").SelectedItem = "Bold";

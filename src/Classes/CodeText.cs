@@ -48,12 +48,12 @@ namespace DDMenu.Classes
             string code = "";
             code = JavaScriptCode;
             code += "\n";
-            code += (_optionsHeader + _optionsMenuName + " " + _optionsHeaderSize + " ");
+            code += (_optionsHeader + _optionsMenuName + _optionsHeaderSize + " ");
             // An empty StyleCode leaves out the style attribute. The value goes in verbatim, so it
             // must not contain a double quote.
             if (_optionsHeaderStyleCode != "")
             {
-                code += (_optionsHeaderStyleName + _optionsHeaderStyleCode);
+                code += (_optionsHeaderStyleName + _optionsHeaderStyleCode + "\" ");
             }
             else
             {
@@ -95,10 +95,10 @@ namespace DDMenu.Classes
                                             "}\n//-->\n</script>";
         private string _optionsMenuName;
         private string _optionsHeader = "<select name=\"";
-        private string _optionsHeaderSize = "\"size=\"1\"";
+        private string _optionsHeaderSize = "\" size=\"1\"";
         private string _optionsHeaderStyleCode;
         private string _optionsHeaderStyleName = "style=\"";
-        private string _optionsHeaderCode = "\" onChange=\"RedirectFromMenu(this);\">";
+        private string _optionsHeaderCode = "onChange=\"RedirectFromMenu(this);\">";
         private string _optionsTail = "</select>";
 
         private class CodeFormattingError : Exception {}

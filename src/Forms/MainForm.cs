@@ -64,8 +64,8 @@ namespace DDMenu.Forms
 			// names.
 			FontCombo.Items.Clear();
 
-			// Loads fonts in a background thread
-			// for better performance
+			// Reads the font names in a background thread
+			// for better performance; Load adds them on this thread
 			PopulateFontComboHandler pfch = new 
 				PopulateFontComboHandler(PopulateFontCombo);
 			fontsLoaded = pfch.BeginInvoke(null,null);
@@ -559,6 +559,7 @@ namespace DDMenu.Forms
 			FontWeightCombo.SelectedIndex = 0;
 			TargetWinCombo.SelectedIndex = 0;
 			fontsLoaded.AsyncWaitHandle.WaitOne();
+			FontCombo.Items.AddRange(fontNames.ToArray());
 			FontCombo.SelectedIndex = 0;
 			txtRedirectLink.Text = "http://";
 			txtMenuName.Text = "Menu01";
@@ -618,7 +619,8 @@ namespace DDMenu.Forms
 			// Check for empty item text
 			if(this.txtItemText.Text == string.Empty)
 			{
-				throw new ArgumentException();
+				MessageBox.Show("Please enter the item text.");
+				return;
 			}
 			// Does item exist?
 			if(lstMenuItemCollection.FindStringExact(txtItemText.Text)!=-1)
@@ -731,7 +733,10 @@ namespace DDMenu.Forms
 				// file association.
 				Process.Start("iexplore", content);
 			}
-			catch{}
+			catch(Exception ex)
+			{
+				MessageBox.Show("Preview failed: " + ex.Message);
+			}
 		}
 
 		private void AboutButton_Click(object sender, System.EventArgs e)
@@ -800,6 +805,7 @@ namespace DDMenu.Forms
 		// Delegate for loading fonts in a background thread
 		private delegate void PopulateFontComboHandler();
 		private IAsyncResult fontsLoaded;
+		private System.Collections.ArrayList fontNames = new System.Collections.ArrayList();
 
 		private void PopulateFontCombo()
 		{
@@ -808,7 +814,7 @@ namespace DDMenu.Forms
 
 			foreach(FontFamily font in fonts.Families)
 			{
-				FontCombo.Items.Add(font.Name);
+				fontNames.Add(font.Name);
 			}
 		}
 	}
