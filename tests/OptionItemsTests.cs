@@ -11,7 +11,7 @@ namespace DDMenu.Tests
 			OptionItems item = new OptionItems();
 			item.ItemText = "Home";
 			item.ItemValue = "a.htm";
-			item.ItemIndex = 2;
+			item.TargetIndex = 2;
 			Assert.Equal("<option value=\"a.htm;2\">Home</option>", item.RetrieveItemCode());
 			item.ItemValue = "";
 			Assert.Equal("<option value=\"\">Home</option>", item.RetrieveItemCode());

@@ -17,21 +17,21 @@ namespace DDMenu.Classes
         /// This is the target written after ';' in the option value. The generated script acts on
         /// 0, 1 or 2 only. The default 0 is the same window.
         /// </summary>
-        public int ItemIndex
+        public int TargetIndex
         {
             get
             {
-                return _optionItemIndex;
+                return _optionTargetIndex;
             }
             set
             {
-                _optionItemIndex = value;
+                _optionTargetIndex = value;
             }
         }
         /// <summary>
         /// Stored only; it is not written into the generated markup.
         /// </summary>
-        public string ItemIndexText
+        public string TargetText
         {
             get
             {
@@ -61,7 +61,7 @@ namespace DDMenu.Classes
             }
             // Value "a.htm", index 2 and text "Home" give <option value="a.htm;2">Home</option>.
             // An empty value gives <option value="">Home</option>, which the script ignores.
-            return _optionItemHeader + (_optionItemValue == "" ? "" : _optionItemValue + ";" + _optionItemIndex) + _optionItemHeaderClose + _optionItemText + _optionItemTail;
+            return _optionItemHeader + (_optionItemValue == "" ? "" : _optionItemValue + ";" + _optionTargetIndex) + _optionItemHeaderClose + _optionItemText + _optionItemTail;
         }
 
 
@@ -72,7 +72,7 @@ namespace DDMenu.Classes
 
         private string _optionItemHeader = "<option value=\"";
         private string _optionItemValue;
-        private int _optionItemIndex = 0;
+        private int _optionTargetIndex = 0;
         private string _optionItemHeaderClose = "\">";
         private string _optionItemText;
         private string _optionItemTail = "</option>";

@@ -636,20 +636,20 @@ namespace DDMenu.Forms
 				// Redirect to a link?
 				if(chkRedirectBox.Checked)
 				{
-					opt.ItemIndex = TargetWinCombo.SelectedIndex;
+					opt.TargetIndex = TargetWinCombo.SelectedIndex;
 					opt.ItemValue = txtRedirectLink.Text;
-					// ItemIndex is the combo position (0 to 2) and ItemIndexText is its caption,
+					// TargetIndex is the combo position (0 to 2) and TargetText is its caption,
 					// both taken together so they always match.
-					opt.ItemIndexText = TargetWinCombo.SelectedItem.ToString();
-					txtRedirectTo.Text = opt.ItemValue + " - " + opt.ItemIndexText;
+					opt.TargetText = TargetWinCombo.SelectedItem.ToString();
+					txtRedirectTo.Text = opt.ItemValue + " - " + opt.TargetText;
 				}
 				else
 				{
-					opt.ItemIndex = 0;
+					opt.TargetIndex = 0;
 					opt.ItemValue = "";
-					// An empty ItemIndexText marks an item that does not redirect. The selection
+					// An empty TargetText marks an item that does not redirect. The selection
 					// handler tests for exactly this value.
-					opt.ItemIndexText = "";
+					opt.TargetText = "";
 					txtRedirectTo.Text = "";
 				}
 
@@ -670,12 +670,12 @@ namespace DDMenu.Forms
 		{
 			OptionItems opt = (OptionItems)((ListBox)sender).SelectedItem;
 			// Nothing is selected, or this is NOT a redirect link
-			if(opt == null || opt.ItemIndexText == "")
+			if(opt == null || opt.TargetText == "")
 			{
 				this.txtRedirectTo.Text = "";
 				return;
 			}
-			this.txtRedirectTo.Text = opt.ItemValue + " - " + opt.ItemIndexText;
+			this.txtRedirectTo.Text = opt.ItemValue + " - " + opt.TargetText;
 		}
 
 		private void lstMenuItemCollection_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
