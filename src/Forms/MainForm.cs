@@ -66,9 +66,9 @@ namespace DDMenu.Forms
 
 			// Reads the font names in a background thread
 			// for better performance; Load adds them on this thread
-			PopulateFontComboHandler pfch = new 
-				PopulateFontComboHandler(PopulateFontCombo);
-			fontsLoaded = pfch.BeginInvoke(null,null);
+			LoadFontNamesHandler fontLoader = new 
+				LoadFontNamesHandler(LoadFontNames);
+			fontsLoaded = fontLoader.BeginInvoke(null,null);
 		}
 
 		/// <summary>
@@ -709,16 +709,16 @@ namespace DDMenu.Forms
 			Assembly asmbl = this.GetType().Assembly;
 			string path = Path.GetDirectoryName(asmbl.Location);
 
-			string content = Path.Combine(path, "preview.htm");
+			string previewFile = Path.Combine(path, "preview.htm");
 
 			// Delete previous page
 			try
 			{
-				if(File.Exists(content))
+				if(File.Exists(previewFile))
 				{
 					// The preview page sits beside the executable and is rewritten on every
 					// preview, so only the latest menu is shown.
-					File.Delete(content);
+					File.Delete(previewFile);
 				}
 				
 				string sCodeHtml = 
@@ -726,12 +726,12 @@ namespace DDMenu.Forms
 					"\n<body>\n" 
 					+ GenerateMenuCode() + "\n</body>\n</html>";
 
-				StreamWriter sw = File.CreateText(content);
+				StreamWriter sw = File.CreateText(previewFile);
 				sw.Write(sCodeHtml);
 				sw.Close();
 				// The page is opened in Internet Explorer by name and is not opened through the
 				// file association.
-				Process.Start("iexplore", content);
+				Process.Start("iexplore", previewFile);
 			}
 			catch(Exception ex)
 			{
@@ -803,11 +803,11 @@ namespace DDMenu.Forms
 		}
 
 		// Delegate for loading fonts in a background thread
-		private delegate void PopulateFontComboHandler();
+		private delegate void LoadFontNamesHandler();
 		private IAsyncResult fontsLoaded;
 		private System.Collections.ArrayList fontNames = new System.Collections.ArrayList();
 
-		private void PopulateFontCombo()
+		private void LoadFontNames()
 		{
 			System.Drawing.Text.InstalledFontCollection fonts =
 				new System.Drawing.Text.InstalledFontCollection();
