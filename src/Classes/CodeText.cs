@@ -39,14 +39,13 @@ namespace DDMenu.Classes
         /// Throws CodeFormattingError if MenuName, StyleCode or the array is null. An empty array
         /// gives an empty select.
         /// </summary>
-        public string RetrieveFullCode(OptionItems[] _itemsCollection)
+        public string RetrieveFullCode(OptionItems[] itemsCollection)
         {
-            if ((_optionsMenuName == null) || (_optionsHeaderStyleCode == null) || (_itemsCollection == null))
+            if ((_optionsMenuName == null) || (_optionsHeaderStyleCode == null) || (itemsCollection == null))
             {
                 throw new CodeFormattingError();
             }
-            string code = "";
-            code = JavaScriptCode;
+            string code = JavaScriptCode;
             code += "\n";
             code += (_optionsHeader + _optionsMenuName + _optionsHeaderSize + " ");
             // An empty StyleCode leaves out the style attribute. The value goes in verbatim, so it
@@ -55,16 +54,12 @@ namespace DDMenu.Classes
             {
                 code += (_optionsHeaderStyleName + _optionsHeaderStyleCode + "\" ");
             }
-            else
-            {
-                code += "";
-            }
             code += _optionsHeaderCode;
             code += "\n";
-            foreach (OptionItems itemValue in _itemsCollection)
+            foreach (OptionItems item in itemsCollection)
             {
                 // Items with null text or value return null, which concatenates as empty.
-                code += itemValue.RetrieveItemCode();
+                code += item.RetrieveItemCode();
                 code += "\n";
             }
             code += _optionsTail;

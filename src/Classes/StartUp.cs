@@ -39,8 +39,7 @@ namespace DDMenu.Classes
 
         static void HandleException(Exception e)
         {
-            string[] args={e.Message};
-            ShowErrorMessageBox("Oops.  Drop Down Menu Maker has experienced an unhandled exception.  Please let me know at support@menumaker.example.  Thanks!\n\n{0}", args);
+            ShowErrorMessageBox("Oops.  Drop Down Menu Maker has experienced an unhandled exception.  Please let me know at support@menumaker.example.  Thanks!\n\n{0}", e.Message);
         }
         static void ShowErrorMessageBox(string message, params string[] args)
         {
